@@ -1,0 +1,61 @@
+/*
+ * Stand-in for the Unity engine: sound and animation. Nothing plays: each sound and each animation
+ * started is a line in the log.
+ */
+namespace UnityEngine
+{
+	public class AudioClip : Object
+	{
+	}
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public float volume = 1;
+		public float minDistance = 1;
+
+		public void Play ()
+		{
+			PlayOneShot (clip, volume);
+		}
+
+		public void PlayOneShot (AudioClip clip)
+		{
+			PlayOneShot (clip, 1);
+		}
+
+		public void PlayOneShot (AudioClip clip, float volumeScale)
+		{
+			Engine.Log ("sound: " + clip.name);
+		}
+	}
+
+	public class AudioListener : Behaviour
+	{
+		public static bool pause;
+		public static float volume = 1;
+	}
+
+	public enum PlayMode
+	{
+		StopSameLayer,
+		StopAll
+	}
+
+	public class Animation : Behaviour
+	{
+		public void Play (string animation)
+		{
+			Engine.Log ("animation: " + gameObject.name + " " + animation);
+		}
+
+		public void Play (string animation, PlayMode mode)
+		{
+			Play (animation);
+		}
+
+		public void Stop (string name)
+		{
+		}
+	}
+}

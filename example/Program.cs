@@ -67,7 +67,7 @@ public class Program
 			Engine.Frame ();
 			break;
 		case "axis":
-			Engine.axes [words [1]] = Number (words [2]);
+			Engine.axes [string.Join (" ", words, 1, words.Length - 2)] = Number (words [words.Length - 1]);
 			break;
 		case "load":
 			int index;

@@ -33,7 +33,7 @@ public class Program
 		while (!Engine.quit && (line = Console.ReadLine ()) != null) {
 			try {
 				Command (line);
-			} catch (FormatException) {
+			} catch (Exception) {
 				Console.WriteLine ("not a command: " + line);
 			}
 		}

@@ -38,7 +38,6 @@ namespace UnityEngine
 
 	public enum PlayMode
 	{
-		StopSameLayer,
 		StopAll
 	}
 

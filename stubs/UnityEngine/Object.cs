@@ -75,10 +75,6 @@ namespace UnityEngine
 		public List<Component> components = new List<Component> ();
 		internal bool kept;
 
-		public GameObject () : this ("New Game Object")
-		{
-		}
-
 		public GameObject (string name)
 		{
 			this.name = name;

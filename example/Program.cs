@@ -9,7 +9,8 @@
  *   fire                 "Fire1" is down for one frame
  *   axis NAME VALUE      holds an input axis
  *   load SCENE           Application.LoadLevel by index or name, then one frame
- *   screen               the scene, the last frame's GUI calls and the active objects
+ *   screen               the scene, the last frame's GUI calls and the active objects, each with
+ *                        its position, its rotation (Euler angles) and its enabled behaviours
  * End of input, or Application.Quit, ends the run.
  */
 using System;
@@ -120,7 +121,7 @@ public class Program
 				foreach (Component c in go.components)
 					if (c is Behaviour && ((Behaviour)c).enabled)
 						behaviours.Add (c.GetType ().Name);
-				Console.WriteLine ("  " + go.name + " " + go.transform.position + " " + string.Join (" ", behaviours));
+				Console.WriteLine ("  " + go.name + " " + go.transform.position + " " + go.transform.eulerAngles + " " + string.Join (" ", behaviours));
 			}
 	}
 

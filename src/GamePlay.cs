@@ -309,7 +309,7 @@ public class GamePlay : MonoBehaviour
             //This is to make sure time is set to normal before restarting.
             Time.timeScale = 1.0f;
             AudioListener.pause = false;
-            Load();
+            StartCoroutine(Load());
             
             
             isPause = false;
@@ -325,7 +325,7 @@ public class GamePlay : MonoBehaviour
             AudioListener.pause = false;
             Time.timeScale = 1.0f;
             isGamePaused = false;
-            Load();
+            StartCoroutine(Load());
             // Returns to the scene at build index 0.
             Application.LoadLevel(0);
             fpsController.enabled = true;

@@ -4,6 +4,7 @@
  * that carries statusN is counted in countersN and flagged in isdieN, and its statusN kills it on
  * the third hit; a shooting-range target gets Hit with the weapon's power. The last round of the
  * magazine sets reloadanim, which anims and soundss play and clear, and the magazine refills.
+ * Start sets every countersN back to 0, so a level's zombies take three hits again after a restart.
  */
 using UnityEngine;
 
@@ -25,6 +26,14 @@ public class MSPFps : MonoBehaviour
 	public int power = 1;
 	public int magazine = 30;
 	public int bullets = 30;
+
+	void Start ()
+	{
+		counters2 = counters3 = counters4 = counters5 = counters6 = counters7 = counters8 = 0;
+		counters10 = counters11 = counters12 = counters13 = counters14 = counters15 = counters16 = 0;
+		counters17 = counters18 = counters19 = counters20 = counters21 = counters22 = counters23 = 0;
+		counters24 = counters25 = counters26 = counters27 = counters28 = counters29 = counters30 = 0;
+	}
 
 	void Update ()
 	{

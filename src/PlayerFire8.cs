@@ -1,6 +1,6 @@
 /*
  * Ends the level once no zombie is left. OnGUI covers the screen with the level-clear image,
- * pauses all audio and offers three buttons: reload this scene, store level8cleared and load scene
+ * pauses all audio and offers three buttons: reload this scene, store level7cleared and load scene
  * 8, or load scene 0. Start sets the shared GamePlay.levelCompleteAds flag, which the first
  * cleared OnGUI call clears.
  */
@@ -59,7 +59,7 @@ public class PlayerFire8 : MonoBehaviour
 						if (GUI.Button (new Rect (SW * 0.640f, SH * 0.65f, SH * 0.27f, SH * 0.1f), string.Empty, gameCleardSkin.customStyles [7])) {
 								AudioListener.pause = false;
 
-								PlayerPrefs.SetString ("level8cleared", "true");
+								PlayerPrefs.SetString ("level7cleared", "true");
 								PlayerPrefs.Save ();
 								print ("level 1 comleted");
 								Application.LoadLevel (8);

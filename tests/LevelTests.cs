@@ -35,15 +35,21 @@ public class GamePlayTests
 		Assert.Equal (1, Time.timeScale);
 		Assert.True (Play.Find<MSPFps> ().enabled);
 		Assert.False (GamePlay.isPause);
-		Play.Do ("key Escape", "wait 0.1");
+		Play.Do ("fire", "fire", "key Escape", "wait 0.1");
 		Play.Click ("style18");
 		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (1, Play.Logged ("activity indicator started"));
 		Assert.Equal (2, Play.Logged ("scene loaded: 3 S level1"));
 		Play.Do ("wait 0.1");
 		Assert.False (GamePlay.isPause);
+		Play.Do ("fire", "fire", "wait 0.5");
+		Assert.Equal (0, Play.Logged ("Daying_on_back"));
+		Play.Do ("fire");
+		Assert.Equal (1, Play.Logged ("animation: zombie1 Daying_on_back"));
 		Play.Do ("key Escape", "wait 0.1");
 		Play.Click ("style19");
 		Assert.Equal (1, Time.timeScale);
+		Assert.Equal (2, Play.Logged ("activity indicator started"));
 		Assert.Equal (0, Application.loadedLevel);
 	}
 
@@ -229,6 +235,20 @@ public class LevelClearTests
 		Assert.Equal (2, Application.loadedLevel);
 		Play.Do ("wait 0.1");
 		Assert.True (Play.Drawn ("Button style2 "));
+	}
+
+	[Fact]
+	public void ClearingTheMenusLevel7StoresLevel7ClearedAndHidesItsImage ()
+	{
+		Play.Start ("Menu");
+		Play.Do ("wait 5.1", "press MainMenu.Menu play", "press MainMenu.Menu level7", "wait 0.1");
+		Play.Named ("zombieCollection").SetActive (false);
+		Play.Do ("wait 0.1");
+		Play.Click ("style7");
+		Assert.Equal ("true", PlayerPrefs.GetString ("level7cleared"));
+		Play.Do ("load 0", "wait 0.1");
+		Assert.False (Play.Find<MainMenu> ().levelImages [6].activeSelf);
+		Assert.True (Play.Find<MainMenu> ().levelImages [7].activeSelf);
 	}
 
 	[Fact]

@@ -40,12 +40,12 @@ public class MainMenuTests
 	{
 		Play.Start ("Menu");
 		MainMenu menu = Play.Find<MainMenu> ();
-		Play.Do ("press MainMenu.Menu soundon");
-		Assert.Equal (0, AudioListener.volume);
+		Play.Do ("press MainMenu.Menu soundon", "press MainMenu.Menu play");
+		Assert.Equal (1, Play.Logged ("sound: click (muted)"));
 		Assert.False (menu.soundOn.activeSelf);
 		Assert.True (menu.soundOff.activeSelf);
-		Play.Do ("press MainMenu.Menu soundoff");
-		Assert.Equal (1, AudioListener.volume);
+		Play.Do ("press MainMenu.Menu soundoff", "press MainMenu.Menu back");
+		Assert.Equal ("sound: click", Engine.log.FindLast (line => line.StartsWith ("sound")));
 		Assert.True (menu.soundOn.activeSelf);
 		Assert.False (menu.soundOff.activeSelf);
 	}

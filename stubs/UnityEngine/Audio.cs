@@ -1,6 +1,7 @@
 /*
  * Stand-in for the Unity engine: sound and animation. Nothing plays: each sound and each animation
- * started is a line in the log.
+ * started is a line in the log; a sound played while AudioListener is paused or at volume 0 is
+ * logged as muted.
  */
 namespace UnityEngine
 {
@@ -26,7 +27,7 @@ namespace UnityEngine
 
 		public void PlayOneShot (AudioClip clip, float volumeScale)
 		{
-			Engine.Log ("sound: " + clip.name);
+			Engine.Log ("sound: " + clip.name + (AudioListener.pause || AudioListener.volume == 0 ? " (muted)" : ""));
 		}
 	}
 

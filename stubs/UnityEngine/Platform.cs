@@ -1,7 +1,8 @@
 /*
  * Stand-in for the Unity engine: time, input, stored preferences and the application. Input is
  * what the host set for the frame. PlayerPrefs live in the file PlayerPrefs.txt in the working
- * folder, so progress lasts from one run to the next. Android and handheld calls do nothing.
+ * folder, so progress lasts from one run to the next. Android and handheld calls do nothing, but
+ * the activity indicator logs that it started.
  */
 using System.Collections.Generic;
 using System.IO;
@@ -136,6 +137,7 @@ namespace UnityEngine
 
 		public static void StartActivityIndicator ()
 		{
+			Engine.Log ("activity indicator started");
 		}
 	}
 

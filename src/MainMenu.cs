@@ -26,7 +26,7 @@ public class MainMenu : MonoBehaviour
 
 	void Update ()
 	{
-		if (Input.GetKey (KeyCode.Escape)) {
+		if (Input.GetKeyDown (KeyCode.Escape)) {
 			this.gameObject.transform.GetChild (3).gameObject.SetActive (true);
 			AdsManagerIxledex.Instace.ShowUnityAdmobAppLovin ();
 		}

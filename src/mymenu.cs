@@ -1,6 +1,6 @@
 /*
  * Runs a main menu built from GameObject panels; its public methods are the targets of button
- * clicks. Start hides the message and quit popups, resets the music and sound icons, and
+ * clicks. Start hides the message and quit popups, matches the icons to the saved settings, and
  * normalises the saved "MusicOn" and "SoundOn" strings. Update opens the quit confirmation on
  * Escape and applies the saved music setting to the global volume every frame. The toggles work as
  * the code is written: soundson and soundsoff write MusicOn, while musicson and musicoff write
@@ -26,10 +26,10 @@ public class mymenu : MonoBehaviour
     {
         msgs.SetActive(false);
         closes.SetActive(false);
-        musicOffs.SetActive(false);
-        musicOns.SetActive(true);
-        soundsOn.SetActive(true);
-        soundsOff.SetActive(false);
+        musicOffs.SetActive(PlayerPrefs.GetString("MusicOn") == "False");
+        musicOns.SetActive(PlayerPrefs.GetString("MusicOn") != "False");
+        soundsOn.SetActive(PlayerPrefs.GetString("SoundOn") != "False");
+        soundsOff.SetActive(PlayerPrefs.GetString("SoundOn") == "False");
 
         quitimg.SetActive(false);
         yes.SetActive(false);

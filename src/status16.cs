@@ -54,6 +54,7 @@ public class status16 : MonoBehaviour {
 				source.volume = volume;
 				source.minDistance = 20.0f;
 				source.Play ();
+				Destroy (go, clip.length);
 				audio.PlayOneShot (clip, 2.0f);
 				
 		}

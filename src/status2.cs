@@ -78,6 +78,7 @@ public class status2 : MonoBehaviour {
 				source.volume = volume;
 				source.minDistance = 20.0f;
 				source.Play();
+				Destroy(go, clip.length);
 				audio.PlayOneShot(clip,2.0f); 
 
 		}

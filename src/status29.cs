@@ -80,6 +80,7 @@ public class status29 : MonoBehaviour {
 	     audioSource.volume = volume;
 	     audioSource.minDistance = 20.0f;
 	     audioSource.Play();
+	     Destroy(audioGameObject, clip.length);
 		audio.PlayOneShot(clip,2f);
 	}
 }

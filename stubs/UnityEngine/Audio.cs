@@ -7,6 +7,7 @@ namespace UnityEngine
 {
 	public class AudioClip : Object
 	{
+		public float length;
 	}
 
 	public class AudioSource : Behaviour

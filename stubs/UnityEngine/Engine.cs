@@ -1,8 +1,8 @@
 /*
  * Stand-in for the Unity engine: the player loop. The host lists its scenes with AddScene, sets
  * the frame's input (keys, buttons, axes, a click) and calls Frame, 30 frames a second. Each frame
- * runs Start, Update, the coroutines and Invokes that are due, one OnGUI pass, the Destroys, then
- * a pending scene load. Every line of the log is printed on standard output as well.
+ * runs Start, Update, the coroutines and Invokes that are due, one OnGUI pass, the Destroys that
+ * are due, then a pending scene load. Every line of the log is printed on standard output as well.
  */
 using System;
 using System.Collections;
@@ -28,10 +28,10 @@ namespace UnityEngine
 		public static bool quit;
 		public static int next = -1;
 		internal static bool loading;
-		internal static List<Object> destroys = new List<Object> ();
+		internal static Dictionary<Object, double> destroys = new Dictionary<Object, double> ();
 		static List<Routine> routines = new List<Routine> ();
 		static int frameCount;
-		static double time;
+		internal static double time;
 
 		class Routine
 		{
@@ -189,14 +189,16 @@ namespace UnityEngine
 			clicked = false;
 			keys.Clear ();
 			buttons.Clear ();
-			foreach (Object o in destroys.ToArray ()) {
-				GameObject go = o as GameObject;
+			foreach (KeyValuePair<Object, double> d in new List<KeyValuePair<Object, double>> (destroys)) {
+				if (d.Value > time + 0.0001)
+					continue;
+				destroys.Remove (d.Key);
+				GameObject go = d.Key as GameObject;
 				if (go != null)
 					Remove (go);
 				else
-					((Component)o).gameObject.components.Remove ((Component)o);
+					((Component)d.Key).gameObject.components.Remove ((Component)d.Key);
 			}
-			destroys.Clear ();
 			if (next >= 0) {
 				int index = next;
 				next = -1;

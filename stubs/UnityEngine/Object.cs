@@ -1,7 +1,8 @@
 /*
  * Stand-in for the Unity engine: objects, game objects and their components, as the scripts call
- * them. Destroy takes effect at the end of the frame; AddComponent at run time sends Awake at
- * once, while a scene is being built Awake waits until the whole scene stands.
+ * them. Destroy takes effect at the end of the frame, or of the frame in which its delay (scaled
+ * time) runs out; AddComponent at run time sends Awake at once, while a scene is being built Awake
+ * waits until the whole scene stands.
  */
 using System;
 using System.Collections;
@@ -16,7 +17,12 @@ namespace UnityEngine
 
 		public static void Destroy (Object obj)
 		{
-			Engine.destroys.Add (obj);
+			Destroy (obj, 0);
+		}
+
+		public static void Destroy (Object obj, float t)
+		{
+			Engine.destroys [obj] = Engine.time + t;
 		}
 
 		public static void DontDestroyOnLoad (Object target)

@@ -151,7 +151,7 @@ public class GamePlay : MonoBehaviour
 
             if (isTextureFireZoom == false)
             {
-                GUI.DrawTexture(new Rect(new Rect(Screen.width - 200, Screen.height * 0.64f, 200, 200)), shootTex);
+                GUI.DrawTexture(new Rect(Screen.width - 200, Screen.height * 0.64f, 200, 200), shootTex);
 
             }
 

@@ -206,10 +206,6 @@ namespace UnityEngine
 			this.height = height;
 		}
 
-		public Rect (Rect source) : this (source.x, source.y, source.width, source.height)
-		{
-		}
-
 		public override string ToString ()
 		{
 			return string.Format (CultureInfo.InvariantCulture, "({0:F0}, {1:F0}, {2:F0}, {3:F0})", x, y, width, height);

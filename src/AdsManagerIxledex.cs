@@ -143,8 +143,7 @@ public class AdsManagerIxledex : MonoBehaviour
 	public void ShowNativeSmallTopCentre ()
 	{
 		if (smallnativeTopCentre == null) {
-			string nativeAdUnitId = AdInitialization.smallnativeId;
-			smallnativeTopCentre = new NativeExpressAdView (nativeAdUnitId, new AdSize (280, 80), AdPosition.Top);
+			smallnativeTopCentre = new NativeExpressAdView (AdInitialization.smallnativeId, new AdSize (280, 80), AdPosition.Top);
 			smallnativeTopCentre.LoadAd (new AdRequest.Builder ().Build ());
 	}
 	}
@@ -152,8 +151,7 @@ public class AdsManagerIxledex : MonoBehaviour
 	public void ShowNativeSmallTopLeft ()
 	{
 		if (smallnativeTopLeft == null) {
-			string nativeAdUnitId = AdInitialization.smallnativeId; 
-			smallnativeTopLeft = new NativeExpressAdView (nativeAdUnitId, new AdSize (280, 80), AdPosition.TopLeft);
+			smallnativeTopLeft = new NativeExpressAdView (AdInitialization.smallnativeId, new AdSize (280, 80), AdPosition.TopLeft);
 			smallnativeTopLeft.LoadAd (new AdRequest.Builder ().Build ());
 		}
 	}
@@ -161,8 +159,7 @@ public class AdsManagerIxledex : MonoBehaviour
 	public void ShowNativeSmallTopRight ()
 	{
 		if (smallnativeTopRight == null) {
-			string nativeAdUnitId = AdInitialization.smallnativeId; 
-			smallnativeTopRight = new NativeExpressAdView (nativeAdUnitId, new AdSize (280, 80), AdPosition.TopRight);
+			smallnativeTopRight = new NativeExpressAdView (AdInitialization.smallnativeId, new AdSize (280, 80), AdPosition.TopRight);
 			smallnativeTopRight.LoadAd (new AdRequest.Builder ().Build ());
 		}
 	}
@@ -170,8 +167,7 @@ public class AdsManagerIxledex : MonoBehaviour
 	public void ShowNativeLargeBottomLeft ()
 	{
 		if (largenativeBottomLeft == null) {
-			string nativeAdUnitId = AdInitialization.largenativeId1; 
-			largenativeBottomLeft = new NativeExpressAdView (nativeAdUnitId, new AdSize (280, 250), AdPosition.BottomLeft);
+			largenativeBottomLeft = new NativeExpressAdView (AdInitialization.largenativeId1, new AdSize (280, 250), AdPosition.BottomLeft);
 			largenativeBottomLeft.LoadAd (new AdRequest.Builder ().Build ());
 		}
 	}
@@ -179,9 +175,7 @@ public class AdsManagerIxledex : MonoBehaviour
 	public void ShowNativeLargeBottomRight ()
 	{
 		if (largenativeBottomRight == null) {
-			string nativeAdUnitId = AdInitialization.largenativeId2; 
-
-			largenativeBottomRight = new NativeExpressAdView (nativeAdUnitId, new AdSize (280, 250), AdPosition.BottomRight);
+			largenativeBottomRight = new NativeExpressAdView (AdInitialization.largenativeId2, new AdSize (280, 250), AdPosition.BottomRight);
 			largenativeBottomRight.LoadAd (new AdRequest.Builder ().Build ());
 		}
 	}
@@ -189,8 +183,7 @@ public class AdsManagerIxledex : MonoBehaviour
 	public void ShowNativeLargeTopRight ()
 	{
 		if (largenativeTopRight == null) {
-			string nativeAdUnitId = AdInitialization.largenativeId2; 
-			largenativeTopRight = new NativeExpressAdView (nativeAdUnitId, new AdSize (280, 250), AdPosition.TopRight);
+			largenativeTopRight = new NativeExpressAdView (AdInitialization.largenativeId2, new AdSize (280, 250), AdPosition.TopRight);
 			largenativeTopRight.LoadAd (new AdRequest.Builder ().Build ());
 		}
 	}
@@ -198,9 +191,7 @@ public class AdsManagerIxledex : MonoBehaviour
 	public void ShowNativeLargeTopLeft ()
 	{
 		if (largenativeTopLeft == null) {
-			string nativeAdUnitId = AdInitialization.largenativeId1; 
-
-			largenativeTopLeft = new NativeExpressAdView (nativeAdUnitId, new AdSize (280, 250), AdPosition.TopLeft);
+			largenativeTopLeft = new NativeExpressAdView (AdInitialization.largenativeId1, new AdSize (280, 250), AdPosition.TopLeft);
 			largenativeTopLeft.LoadAd (new AdRequest.Builder ().Build ());
 		}
 	}
@@ -258,31 +249,22 @@ public class AdsManagerIxledex : MonoBehaviour
 
 	public void LoadInterstitial (string id)
 	{
-		string interstitialAdUnitId = id; 
-
-		interstitial = new InterstitialAd (interstitialAdUnitId);
-		AdRequest request = new AdRequest.Builder ().Build ();
-		interstitial.LoadAd (request);
+		interstitial = new InterstitialAd (id);
+		interstitial.LoadAd (new AdRequest.Builder ().Build ());
 	}
 
 	public void ShowBannerAtTop ()
 	{
-		string bannerAdUnitId = AdInitialization.bannerId;
-
-		bannerView = new BannerView (bannerAdUnitId, AdSize.Banner, AdPosition.Top);
-		AdRequest request = new AdRequest.Builder ().Build ();
-		bannerView.LoadAd (request);
+		bannerView = new BannerView (AdInitialization.bannerId, AdSize.Banner, AdPosition.Top);
+		bannerView.LoadAd (new AdRequest.Builder ().Build ());
 		bannerView.Show ();
 
 	}
 
 	public void ShowBannerAtBottom ()
 	{
-		string bannerAdUnitId = AdInitialization.bannerId;
-	
-		bannerView = new BannerView (bannerAdUnitId, AdSize.Banner, AdPosition.Bottom);
-		AdRequest request = new AdRequest.Builder ().Build ();
-		bannerView.LoadAd (request);
+		bannerView = new BannerView (AdInitialization.bannerId, AdSize.Banner, AdPosition.Bottom);
+		bannerView.LoadAd (new AdRequest.Builder ().Build ());
 		bannerView.Show ();
 	}
 

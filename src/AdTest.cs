@@ -100,27 +100,19 @@ public class AdTest : MonoBehaviour
 
 	private void RequestNativeExpressAdView ()
 	{
-		string nativeAdUnitId = "YOUR_ADMOB_NATIVE_AD_UNIT_ID"; 
-
-		nativeExpressAdView = new NativeExpressAdView (nativeAdUnitId, new AdSize (280, 250), AdPosition.Top);
+		nativeExpressAdView = new NativeExpressAdView ("YOUR_ADMOB_NATIVE_AD_UNIT_ID", new AdSize (280, 250), AdPosition.Top);
 		nativeExpressAdView.LoadAd (new AdRequest.Builder ().Build ());
 	}
 
 	private void RequestBanner ()
 	{
-		string bannerAdUnitId = "YOUR_ADMOB_BANNER_AD_UNIT_ID"; 
-
-		bannerView = new BannerView (bannerAdUnitId, AdSize.Banner, AdPosition.Top);
-		AdRequest request = new AdRequest.Builder ().Build ();
-		bannerView.LoadAd (request);
+		bannerView = new BannerView ("YOUR_ADMOB_BANNER_AD_UNIT_ID", AdSize.Banner, AdPosition.Top);
+		bannerView.LoadAd (new AdRequest.Builder ().Build ());
 	}
 
 	private void RequestInterstitial ()
 	{
-		string interstitialAdUnitId = "YOUR_ADMOB_INTERSTITIAL_AD_UNIT_ID"; 
-
-		interstitial = new InterstitialAd (interstitialAdUnitId);
-		AdRequest request = new AdRequest.Builder ().Build ();
-		interstitial.LoadAd (request);
+		interstitial = new InterstitialAd ("YOUR_ADMOB_INTERSTITIAL_AD_UNIT_ID");
+		interstitial.LoadAd (new AdRequest.Builder ().Build ());
 	}
 }
